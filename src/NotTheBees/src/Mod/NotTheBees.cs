@@ -33,9 +33,6 @@ namespace NotTheBees {
                 self.stingerOut = false;
                 self.stingerWaitCounter = -10;
             }
-            if (self == null) {
-                return;
-            }
             if (self.attachedChunk == null) {
                 return;
             }
@@ -43,14 +40,7 @@ namespace NotTheBees {
                 return;
             }
 
-            if (self.attachedChunk.owner is Player && self.attachedChunk.owner != null) {
-                if (self.attachedChunk.owner == null) {
-                    return;
-                }
-                var player = self.attachedChunk.owner as Player;
-                if (player == null) {
-                    return;
-                }
+            if (self.attachedChunk.owner is Player player) {
                 if (player.wiggle > 0.9f / options.WiggleForce.Value && !(UnityEngine.Random.Range(0, 10000) > 7)) {
                     self.BreakStinger();
                 }
