@@ -66,7 +66,7 @@ namespace NotTheBees {
 
         }
 
-        private void Bee_ctor(On.SporePlant.Bee.orig_ctor orig, SporePlant.Bee self, SporePlant owner, Boolean angry, Vector2 pos, Vector2 vel, SporePlant.Bee.Mode initMode) {
+        private void Bee_ctor(On.SporePlant.Bee.orig_ctor orig, SporePlant.Bee self, SporePlant owner, bool angry, Vector2 pos, Vector2 vel, SporePlant.Bee.Mode initMode) {
             orig(self, owner, angry, pos, vel, initMode);
 
             self.lifeTime = self.lifeTime * (options.EternalBee.Value == true ? 10000000f : options.BeeLifeTime.Value);
